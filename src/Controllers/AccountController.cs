@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using ralriTor.Models;
+namespace ralriTor.Controllers
+{
+    public class AccountController : Controller
+    {
+        Istoreforaccount obj;
+        public AccountController()
+        {
+            
+        }
+         public AccountController(Istoreforaccount ac)
+        {
+            obj = ac;
+        }
+
+         public ActionResult logincheck1(Admin u)
+         {
+             bool ch = obj.login1(u.AId, u.Apwd);
+             if (ch == true)
+             {
+                 Session["n"] = u.AId;
+                 return RedirectToAction("Adminside", "Admin");
+
+             }
+             else
+             {
+                 return View("Adminlogin");
+             }
+         }
+        
+        //action for login check
+        public ActionResult logincheck(User u)
+        {
+            bool ch=obj.login(u.Usedname,u.pwd);
+            if(ch==true)
+            {
+                Session["u"] = u.Usedname;
+                return RedirectToAction("bmw","Product");
+
+            }
+            else
+            {
+                return View("Signup");
+            }
+
+        }
+        
+        //Action for Customer login
+        public ViewResult login()
+        {
+        return View();
+        }
+
+          public ViewResult Adminlogin()
+        {
+        return View();
+        }
+
+        //action for customer registration
+        public ViewResult Signup()
+        {
+            return View();
+        }
+
+        //action for add User
+
+        public ActionResult adduser(User r)
+        {
+           
+           obj.signup(r);
+            return RedirectToAction("bmw", "Product");
+        }
+
+        //check availability
+        public JsonResult CheckUserName()
+        {
+            string userName = Request["userName"];
+            bool isAvailable = obj.availabilitycheck(userName);
+            return Json(isAvailable, JsonRequestBehavior.AllowGet);
+
+        }
+
+       
+        public ActionResult verifyuser()
+        {
+            var na = Request["nam"];
+            var pw = Request["pwd"];
+            return RedirectToAction("Index");
+
+        } 
+        
+        //action for log out
+        public ActionResult logout()
+        {
+            Session.Clear();
+            return RedirectToAction("index", "Home");
+        }
+
+
+        //action for send message custom product request
+        public ActionResult message()
+        {
+            return View();
+        }
+           //action for chart
+        public ViewResult chart()
+        {
+            return View();
+        }
+      
+        //action for add product 
+        public ActionResult registercar()
+        {
+            return View();
+        }
+
+        //Action for buy now
+        public ActionResult BuyNow()
+        {
+            var id = Request["id"];
+            if (Session["u"] != null)
+           {
+               return View(obj.buynow(id));
+            }
+            else
+            {
+                ViewBag.Message = "plz Login First!";
+                  return RedirectToAction("login", "Account");
+            }
+        }
+
+        //Action for add to WishList
+        public ActionResult WishList(string idy)
+        {
+            if (Session["u"] != null)
+            {
+                List<Car> lstcard = new List<Car>();
+                string uid = Session["u"].ToString();
+                Database1Entities1 webDB = new Database1Entities1();
+                IQueryable<wlist> obj = webDB.wlists.Where(x => x.Uid.Equals(uid));
+                foreach (wlist item in obj)
+                {
+                    Car crt = webDB.Cars.Find(item.Cid);
+                    lstcard.Add(crt);
+                }
+                return View(lstcard);
+
+
+
+            }
+            else
+            {
+                ViewBag.Message = "plz Login First!";
+                return RedirectToAction("login", "Account");
+
+            }
+        }
+       
+        //Action for successfull message
+
+        public ViewResult successfullmessage()
+        {
+            return View();
+        }
+        public ActionResult WishListMethod()
+        {
+            var id = Request["id"];
+            if (Session["u"] != null)
+            {
+                string user = Session["u"].ToString();
+                obj.addtowisllist(id, user);
+
+                return RedirectToAction("successfullmessage", "Account");
+            }
+            else
+            {
+                ViewBag.Message = "plz Login First!";
+                return RedirectToAction("login", "Account");
+            }
+            
+        }
+    }
+}

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web;
+using System.Data;
+using System.Data.Entity;
+
+using System.Data.SqlClient;
+using System.Data.Sql;
+using System.Web.Mvc;
+
+namespace ralriTor.Models
+{
+   
+
+    public class carsrelated:Istoreforcarrelated
+    {
+
+
+        public void addcar(Car obj)
+        {
+           using( Database1Entities1 c=new Database1Entities1())
+           {
+               c.Cars.Add(obj);
+               c.SaveChanges();
+           }
+        }
+        public Car searchforupdate(String id)
+        {
+            using (Database1Entities1 c = new Database1Entities1())
+            {
+                Car k = c.Cars.Find(id);
+                return k;
+            }
+        }
+
+        public void updatecar( Car obj1)
+        {
+            using (Database1Entities1 c = new Database1Entities1())
+            {
+                Car ahh = c.Cars.First(x => x.cid == obj1.cid);
+                ahh.cid = obj1.cid;
+                ahh.model = obj1.model;
+                ahh.company = obj1.company;
+                ahh.price = obj1.price;
+                ahh.addingdate = obj1.addingdate;
+                c.SaveChanges();
+            }
+        }
+
+
+
+
+        public void  deletecar(String id)
+        {
+         using(Database1Entities1 c=new Database1Entities1())
+         {
+             Car ss= c.Cars.First(x => x.cid == id);
+             c.Cars.Remove(ss);
+             c.SaveChanges();
+
+         }
+
+        }
+  
+
+        public List<Car> showbmw()
+        {
+            using (Database1Entities1 c = new Database1Entities1())
+            {
+                var list = c.Cars
+                .Where(x => x.company.Equals("BMW"))
+               .ToList<Car>();
+
+                return list;
+            }
+        }
+
+            public List<Car> shownissan()
+            {
+                using (Database1Entities1 c = new Database1Entities1())
+                {
+                    var list = c.Cars
+                    .Where(x => x.company.Equals("Nissan"))
+                   .ToList<Car>();
+
+                    return list;
+                }
+            }
+            public List<Car> showford()
+            {
+                using (Database1Entities1 c = new Database1Entities1())
+                {
+                    var list = c.Cars
+                        .Where(x => x.company.Equals("Ford"))
+                       .ToList<Car>();
+
+                    return list;
+                }
+            }
+            public List<Car> showsuzuki()
+            {
+                using (Database1Entities1 c = new Database1Entities1())
+                {
+                    var list = c.Cars
+                        .Where(x => x.company.Equals("Suzuki"))
+                       .ToList<Car>();
+
+                    return list;
+                }
+            }
+            public List<Car> showtoyota()
+            {
+                using (Database1Entities1 c = new Database1Entities1())
+                {
+                    var list = c.Cars
+                        .Where(x => x.company.Equals("Toyota"))
+                       .ToList<Car>();
+
+                    return list;
+                }
+            }
+            public List<Car> showmercedes()
+            {
+                using (Database1Entities1 c = new Database1Entities1())
+                {
+                    var list = c.Cars
+                        .Where(x => x.company.Equals("Mercedes"))
+                       .ToList<Car>();
+
+                    return list;
+                }
+            }
+
+            public List<Car> showLates()
+            {
+                using (Database1Entities1 c = new Database1Entities1())
+                {
+                    var list = c.Cars
+                        .Where(x => x.model.Equals("Latest"))
+                       .ToList<Car>();
+
+                    return list;
+                }
+            }
+       
+        public List<Car> Showcars()
+        {
+
+
+            using (Database1Entities1 c = new Database1Entities1())
+            {
+                List<Car> ca = new List<Car>();
+                ca = c.Cars.Select(s => s).ToList();
+                return ca;
+            }
+        }
+
+
+        public void addtowisllist(string carid, String id)
+        {
+            Database1Entities1 c = new Database1Entities1();
+            wlist w = new wlist();
+            w.Uid = id;
+            w.Cid = carid;
+
+            c.wlists.Add(w);
+            c.SaveChanges();
+            c.Dispose();
+
+
+
+        }
+
+        public List<wlist> showlist(string id)
+        {
+            using (Database1Entities1 c = new Database1Entities1())
+            {
+                var aa =
+                (from p in c.wlists
+                 where p.Uid.Equals(id)
+                 select p).ToList<wlist>();
+
+                return aa;
+
+
+            }
+        }
+
+
+
+    }
+
+
+
+
+}
