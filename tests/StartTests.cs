@@ -16,11 +16,22 @@ public partial class SiteTests : IClassFixture<Site>
     }
 
     [DbFact]
-    public void MakePageListsTheCarsOfThatMakeOnly()
+    public void EachMakePageListsOnlyItsOwnCars()
     {
-        site.Sql("INSERT INTO Cars VALUES ('s1','Series1','BMW',10,'2024','a.jpg'), ('s2','Corolla1','Toyota',10,'2024','b.jpg')");
-        var page = Get("/Product/bmw");
-        Assert.Contains("Series1", page);
-        Assert.DoesNotContain("Corolla1", page);
+        var makes = new[] { "BMW", "Ford", "Mercedes", "Suzuki", "Toyota", "Nissan" };
+        foreach (var make in makes)
+            site.Sql($"INSERT INTO Cars VALUES ('make{make}', 'model{make}', '{make}', 10, '2024', 'a.jpg')");
+        foreach (var make in makes)
+        {
+            var page = Get("/Product/" + make.ToLower());
+            Assert.All(makes, other => Assert.Equal(other == make, page.Contains("model" + other)));
+        }
+    }
+
+    [DbFact]
+    public void Search2AnswersCarsThatAreInAWishList()
+    {
+        site.Sql("INSERT INTO Cars VALUES ('w1', 'Wished', 'Ford', 5, '2024', 'w.jpg'); INSERT INTO Users (Usedname) VALUES ('wisher'); INSERT INTO wlists (Uid, Cid) VALUES ('wisher', 'w1')");
+        Assert.Contains("\"cid\":\"w1\"", Get("/Product/search2?value=Wish"));
     }
 }

@@ -52,7 +52,7 @@ namespace ralriTor.Controllers
         //For suzuki ViewAction
         public ViewResult suzuki()
         {
-            return View(obj.showmercedes());
+            return View(obj.showsuzuki());
         }
 
         //For toyota ViewAction
@@ -75,6 +75,7 @@ namespace ralriTor.Controllers
         public ActionResult search2()
         {
             var h = Request["value"];
+            cx.Configuration.ProxyCreationEnabled = false;
             var products = cx.Cars.Where(s => s.model.StartsWith(h));
             
             return Json(products,JsonRequestBehavior.AllowGet);
