@@ -13,6 +13,7 @@ public sealed class Site : IDisposable
 
     public Site()
     {
+        File.SetUnixFileMode(dir, (UnixFileMode)0b111_101_101); // nginx's workers read the images as another user
         Process.Start("cp", new[] { "-r", Path.Combine(Root, "src"), dir }).WaitForExit();
         File.Delete(Path.Combine(dir, "src/App_Data/Database1.sqlite"));
         var start = new ProcessStartInfo(Path.Combine(Root, "start")) { Environment = { ["PORT"] = "8090", ["SITE"] = Path.Combine(dir, "src") } };
