@@ -16,11 +16,12 @@ public partial class SiteTests
     [DbFact]
     public void AdminAddsUpdatesAndDeletesACar()
     {
-        var form = new MultipartFormDataContent { { new ByteArrayContent(new byte[] { 1, 2, 3 }), "file", "added.png" } };
+        var image = Enumerable.Range(0, 20000).Select(i => (byte)i).ToArray(); // larger than nginx keeps in memory
+        var form = new MultipartFormDataContent { { new ByteArrayContent(image), "file", "added.png" } };
         foreach (var (name, value) in new[] { ("cid", "a1"), ("model", "Added"), ("name", "Suzuki"), ("price", "40"), ("adding", "2024") })
             form.Add(new StringContent(value), name);
         Assert.Equal("/Admin/Adminside", Location(browser.PostAsync("/Admin/saveimage", form).Result));
-        Assert.Equal(new byte[] { 1, 2, 3 }, browser.GetByteArrayAsync("/image/added.png").Result);
+        Assert.Equal(image, browser.GetByteArrayAsync("/image/added.png").Result);
         Assert.Contains("Added", Get("/Product/suzuki"));
         Assert.Contains("Added", Get("/Admin/showcars"));
         Assert.Contains("/Admin/update?id=a1", Get("/Admin/showcarsupdate"));
