@@ -15,8 +15,8 @@ public sealed class Site : IDisposable
     {
         File.SetUnixFileMode(dir, (UnixFileMode)0b111_101_101); // nginx's workers read the images as another user
         Process.Start("cp", new[] { "-r", Path.Combine(Root, "src"), dir }).WaitForExit();
-        File.Delete(Path.Combine(dir, "src/App_Data/Database1.sqlite"));
-        var start = new ProcessStartInfo(Path.Combine(Root, "start")) { Environment = { ["PORT"] = "8090", ["SITE"] = Path.Combine(dir, "src") } };
+        File.Delete(Path.Combine(Folder, "App_Data/Database1.sqlite"));
+        var start = new ProcessStartInfo(Path.Combine(Root, "start")) { Environment = { ["PORT"] = "8090", ["SITE"] = Folder } };
         server = Process.Start(start);
         using var http = new HttpClient();
         for (var i = 0; i < 120; i++, Thread.Sleep(1000))
