@@ -3,24 +3,47 @@ using Xunit;
 
 public partial class SiteTests
 {
-    [DbFact]
-    public void AdminLogInGuardsTheAdminPage()
+    static MultipartFormDataContent CarForm(string cid, string model, string file, byte[] content)
     {
-        site.Sql("INSERT INTO Admins (AId, Apwd) VALUES ('boss', 'pw')");
-        Assert.Equal("/Account/Adminlogin", Location(browser.GetAsync("/Admin/Adminside").Result));
-        Assert.Contains("/Account/logincheck1", Post("/Account/logincheck1", "AId", "boss", "Apwd", "bad").Content.ReadAsStringAsync().Result);
-        Assert.Equal("/Admin/Adminside", Location(Post("/Account/logincheck1", "AId", "boss", "Apwd", "pw")));
+        var form = new MultipartFormDataContent { { new ByteArrayContent(content), "file", file } };
+        foreach (var (name, value) in new[] { ("cid", cid), ("model", model), ("name", "Suzuki"), ("price", "40"), ("adding", "2024") })
+            form.Add(new StringContent(value), name);
+        return form;
+    }
+
+    void LogInAdmin(string name)
+    {
+        site.Sql($"INSERT INTO Admins (AId, Apwd) VALUES ('{name}', 'pw')");
+        Assert.Contains("/Account/logincheck1", Post("/Account/logincheck1", "AId", name, "Apwd", "bad").Content.ReadAsStringAsync().Result);
+        Assert.Equal("/Admin/Adminside", Location(Post("/Account/logincheck1", "AId", name, "Apwd", "pw")));
+    }
+
+    [DbFact]
+    public void AdminLogInGuardsTheAdminPages()
+    {
+        site.Sql("INSERT INTO Cars VALUES ('g1', 'Kept', 'Ford', 5, '2024', 'g.jpg')");
+        foreach (var url in new[] { "/Admin/Adminside", "/Admin/requestdelete?id=g1", "/Admin/doupdate?cid=g1&model=Altered&name=Ford&p=6&date=2025" })
+            Assert.Equal("/Account/Adminlogin", Location(browser.GetAsync(url).Result));
+        Assert.Equal("/Account/Adminlogin", Location(browser.PostAsync("/Admin/saveimage", CarForm("g2", "Sneaked", "g2.png", new byte[] { 1 })).Result));
+        var cars = Get("/Admin/showcars");
+        Assert.Contains("Kept", cars);
+        Assert.DoesNotContain("Altered", cars);
+        Assert.DoesNotContain("Sneaked", cars);
+
+        LogInAdmin("boss");
         Assert.Equal(HttpStatusCode.OK, browser.GetAsync("/Admin/Adminside").Result.StatusCode);
     }
 
     [DbFact]
     public void AdminAddsUpdatesAndDeletesACar()
     {
+        LogInAdmin("chief");
+        Assert.Equal("/Admin/Addcar", Location(browser.PostAsync("/Admin/saveimage", CarForm("t1", "Text", "notes.txt", new byte[] { 1 })).Result));
+        Assert.False(File.Exists(Path.Combine(site.Folder, "image/notes.txt")));
+        Assert.DoesNotContain("Text", Get("/Admin/showcars"));
+
         var image = Enumerable.Range(0, 20000).Select(i => (byte)i).ToArray(); // larger than nginx keeps in memory
-        var form = new MultipartFormDataContent { { new ByteArrayContent(image), "file", "added.png" } };
-        foreach (var (name, value) in new[] { ("cid", "a1"), ("model", "Added"), ("name", "Suzuki"), ("price", "40"), ("adding", "2024") })
-            form.Add(new StringContent(value), name);
-        Assert.Equal("/Admin/Adminside", Location(browser.PostAsync("/Admin/saveimage", form).Result));
+        Assert.Equal("/Admin/Adminside", Location(browser.PostAsync("/Admin/saveimage", CarForm("a1", "Added", "added.png", image)).Result));
         Assert.Equal(image, browser.GetByteArrayAsync("/image/added.png").Result);
         Assert.Contains("Added", Get("/Product/suzuki"));
         Assert.Contains("Added", Get("/Admin/showcars"));

@@ -13,7 +13,7 @@ public partial class SiteTests
 
     void LogInCustomer(string name)
     {
-        site.Sql($"INSERT INTO Users (Usedname, pwd) VALUES ('{name}', 'pw')");
+        Assert.Equal("/Product/bmw", Location(Post("/Account/adduser", SignupFields(name, "1"))));
         Assert.Equal("/Product/bmw", Location(Post("/Account/logincheck", "Usedname", name, "pwd", "pw")));
     }
 
@@ -23,6 +23,8 @@ public partial class SiteTests
         Assert.Equal("true", Get("/Account/CheckUserName?userName=newbie"));
         Assert.Equal("/Product/bmw", Location(Post("/Account/adduser", SignupFields("newbie", "123"))));
         Assert.Equal("false", Get("/Account/CheckUserName?userName=newbie"));
+        site.Sql("DELETE FROM Users WHERE pwd = 'pw'"); // a password stored in plain text would go
+        Assert.Equal("/Product/bmw", Location(Post("/Account/logincheck", "Usedname", "newbie", "pwd", "pw")));
     }
 
     [DbFact]

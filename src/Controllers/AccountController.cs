@@ -129,7 +129,7 @@ namespace ralriTor.Controllers
             }
             else
             {
-                ViewBag.Message = "plz Login First!";
+                TempData["Message"] = "plz Login First!";
                   return RedirectToAction("login", "Account");
             }
         }
@@ -141,12 +141,14 @@ namespace ralriTor.Controllers
             {
                 List<Car> lstcard = new List<Car>();
                 string uid = Session["u"].ToString();
-                Database1Entities1 webDB = new Database1Entities1();
-                IQueryable<wlist> obj = webDB.wlists.Where(x => x.Uid.Equals(uid));
-                foreach (wlist item in obj)
+                using (Database1Entities1 webDB = new Database1Entities1())
                 {
-                    Car crt = webDB.Cars.Find(item.Cid);
-                    lstcard.Add(crt);
+                    IQueryable<wlist> obj = webDB.wlists.Where(x => x.Uid.Equals(uid));
+                    foreach (wlist item in obj)
+                    {
+                        Car crt = webDB.Cars.Find(item.Cid);
+                        lstcard.Add(crt);
+                    }
                 }
                 return View(lstcard);
 
@@ -155,7 +157,7 @@ namespace ralriTor.Controllers
             }
             else
             {
-                ViewBag.Message = "plz Login First!";
+                TempData["Message"] = "plz Login First!";
                 return RedirectToAction("login", "Account");
 
             }
@@ -179,7 +181,7 @@ namespace ralriTor.Controllers
             }
             else
             {
-                ViewBag.Message = "plz Login First!";
+                TempData["Message"] = "plz Login First!";
                 return RedirectToAction("login", "Account");
             }
             

@@ -1,4 +1,5 @@
 using System.Data.Entity.Infrastructure;
+using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 using ralriTor.Models;
@@ -48,11 +49,13 @@ namespace ralriTor.Controllers
 
         public ActionResult requestdelete(string id)
         {
+            if (Session["n"] == null) return RedirectToAction("Adminlogin", "Account");
             obj.deletecar(id);
             return RedirectToAction("Adminside");
         }
         public ActionResult doupdate()
         {
+            if (Session["n"] == null) return RedirectToAction("Adminlogin", "Account");
             Car  c=new Car();
             c.cid = Request["cid"];
             c.model = Request["model"];
@@ -66,9 +69,11 @@ namespace ralriTor.Controllers
         [HttpPost]
         public ActionResult saveimage(HttpPostedFileBase file)
         {
+            if (Session["n"] == null) return RedirectToAction("Adminlogin", "Account");
             var f = Request.Files[0];
             //code for saving image to folder
             string name = System.IO.Path.GetFileName(f.FileName);
+            if (!new[] { ".jpg", ".jpeg", ".png", ".gif" }.Contains(System.IO.Path.GetExtension(name).ToLowerInvariant())) return RedirectToAction("Addcar");
             string path = Server.MapPath("~/image/" + name);
            f.SaveAs(path);
 

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Web;
 using System.Data;
+using System.Web.Helpers;
 
 namespace ralriTor.Models
 {
@@ -15,7 +16,7 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                int ff = c.Users.Where(x => x.Usedname.Equals(n) && x.pwd.Equals(p)).Count();
+                int ff = c.Users.Where(x => x.Usedname.Equals(n)).AsEnumerable().Count(x => p != null && Crypto.VerifyHashedPassword(x.pwd, p));
                 if (ff > 0)
                     return true;
                 else
@@ -40,6 +41,7 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
+                obj.pwd = Crypto.HashPassword(obj.pwd);
                 c.Users.Add(obj);
                 c.SaveChanges();
             }

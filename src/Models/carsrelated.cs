@@ -159,14 +159,15 @@ namespace ralriTor.Models
 
         public void addtowisllist(string carid, String id)
         {
-            Database1Entities1 c = new Database1Entities1();
-            wlist w = new wlist();
-            w.Uid = id;
-            w.Cid = carid;
+            using (Database1Entities1 c = new Database1Entities1())
+            {
+                wlist w = new wlist();
+                w.Uid = id;
+                w.Cid = carid;
 
-            c.wlists.Add(w);
-            c.SaveChanges();
-            c.Dispose();
+                c.wlists.Add(w);
+                c.SaveChanges();
+            }
 
 
 
