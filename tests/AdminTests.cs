@@ -11,13 +11,6 @@ public partial class SiteTests
         return form;
     }
 
-    void LogInAdmin(string name)
-    {
-        site.Sql($"INSERT INTO Admins (AId, Apwd) VALUES ('{name}', 'pw')");
-        Assert.Contains("/Account/logincheck1", Post("/Account/logincheck1", "AId", name, "Apwd", "bad").Content.ReadAsStringAsync().Result);
-        Assert.Equal("/Admin/Adminside", Location(Post("/Account/logincheck1", "AId", name, "Apwd", "pw")));
-    }
-
     [DbFact]
     public void AdminLogInGuardsTheAdminPages()
     {
@@ -30,14 +23,17 @@ public partial class SiteTests
         Assert.DoesNotContain("Altered", cars);
         Assert.DoesNotContain("Sneaked", cars);
 
-        LogInAdmin("boss");
+        site.Sql("INSERT INTO Admins (AId, Apwd) VALUES ('boss', 'pw')");
+        Assert.Contains("/Account/logincheck1", Post("/Account/logincheck1", "AId", "boss", "Apwd", "bad").Content.ReadAsStringAsync().Result);
+        Assert.Equal("/Admin/Adminside", Location(Post("/Account/logincheck1", "AId", "boss", "Apwd", "pw")));
         Assert.Equal(HttpStatusCode.OK, browser.GetAsync("/Admin/Adminside").Result.StatusCode);
     }
 
     [DbFact]
     public void AdminAddsUpdatesAndDeletesACar()
     {
-        LogInAdmin("chief");
+        site.Sql("INSERT INTO Admins (AId, Apwd) VALUES ('chief', 'pw')");
+        Assert.Equal("/Admin/Adminside", Location(Post("/Account/logincheck1", "AId", "chief", "Apwd", "pw")));
         Assert.Equal("/Admin/Addcar", Location(browser.PostAsync("/Admin/saveimage", CarForm("t1", "Text", "notes.txt", new byte[] { 1 })).Result));
         Assert.False(File.Exists(Path.Combine(site.Folder, "image/notes.txt")));
         Assert.DoesNotContain("Text", Get("/Admin/showcars"));
