@@ -11,13 +11,12 @@ namespace ralriTor.Models
 
     public class Accountrelated : Istoreforaccount
     {
-        Database1Entities1 cx = new Database1Entities1();
         public bool login(string n, string p)
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                int ff = c.Users.Where(x => x.Usedname.Equals(n)).AsEnumerable().Count(x => p != null && Crypto.VerifyHashedPassword(x.pwd, p));
-                if (ff > 0)
+                int count = c.Users.Where(x => x.Usedname.Equals(n)).AsEnumerable().Count(x => p != null && Crypto.VerifyHashedPassword(x.pwd, p));
+                if (count > 0)
                     return true;
                 else
                     return false;
@@ -29,8 +28,8 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                int ff = c.Admins.Where(x => x.AId.Equals(n) && x.Apwd.Equals(p)).Count();
-                if (ff > 0)
+                int count = c.Admins.Where(x => x.AId.Equals(n) && x.Apwd.Equals(p)).Count();
+                if (count > 0)
                     return true;
                 else
                     return false;
@@ -53,8 +52,8 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                int ff = c.Users.Where(x => x.Usedname.Equals(n)).Count();
-                if (ff > 0)
+                int count = c.Users.Where(x => x.Usedname.Equals(n)).Count();
+                if (count > 0)
                     return false;
                 else
                     return true;
@@ -66,8 +65,6 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                var aa = c.Cars.Find(carid);
-
                 wlist w = new wlist();
                 w.Uid = id;
                 w.Cid = carid;
@@ -84,24 +81,21 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                var aa =
+                var list =
                 (from p in c.wlists
                  where p.Uid.Equals(id)
                  select p).ToList<wlist>();
 
-                 return aa;
+                 return list;
 
 
             }
         }
-        public Car buynow(string v)
+        public Car buynow(string id)
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                Car sk = new Car();
-                sk = c.Cars.Find(v);
-
-                return sk;
+                return c.Cars.Find(id);
             }
         }
 

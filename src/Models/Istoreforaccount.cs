@@ -11,7 +11,7 @@ namespace ralriTor.Models
       bool availabilitycheck(string n);
       void addtowisllist(string idy, string caridy);
       List<wlist> showlist(string id);
-      Car buynow(string v);
+      Car buynow(string id);
 
 
     }

@@ -29,8 +29,7 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                Car k = c.Cars.Find(id);
-                return k;
+                return c.Cars.Find(id);
             }
         }
 
@@ -38,12 +37,12 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                Car ahh = c.Cars.First(x => x.cid == obj1.cid);
-                ahh.cid = obj1.cid;
-                ahh.model = obj1.model;
-                ahh.company = obj1.company;
-                ahh.price = obj1.price;
-                ahh.addingdate = obj1.addingdate;
+                Car car = c.Cars.First(x => x.cid == obj1.cid);
+                car.cid = obj1.cid;
+                car.model = obj1.model;
+                car.company = obj1.company;
+                car.price = obj1.price;
+                car.addingdate = obj1.addingdate;
                 c.SaveChanges();
             }
         }
@@ -55,8 +54,8 @@ namespace ralriTor.Models
         {
          using(Database1Entities1 c=new Database1Entities1())
          {
-             Car ss= c.Cars.First(x => x.cid == id);
-             c.Cars.Remove(ss);
+             Car car= c.Cars.First(x => x.cid == id);
+             c.Cars.Remove(car);
              c.SaveChanges();
 
          }
@@ -150,9 +149,7 @@ namespace ralriTor.Models
 
             using (Database1Entities1 c = new Database1Entities1())
             {
-                List<Car> ca = new List<Car>();
-                ca = c.Cars.Select(s => s).ToList();
-                return ca;
+                return c.Cars.ToList();
             }
         }
 
@@ -177,12 +174,12 @@ namespace ralriTor.Models
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
-                var aa =
+                var list =
                 (from p in c.wlists
                  where p.Uid.Equals(id)
                  select p).ToList<wlist>();
 
-                return aa;
+                return list;
 
 
             }
