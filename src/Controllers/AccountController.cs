@@ -20,8 +20,7 @@ namespace ralriTor.Controllers
 
          public ActionResult logincheck1(Admin u)
          {
-             bool ch = obj.login1(u.AId, u.Apwd);
-             if (ch == true)
+             if (obj.login1(u.AId, u.Apwd))
              {
                  Session["n"] = u.AId;
                  return RedirectToAction("Adminside", "Admin");
@@ -36,8 +35,7 @@ namespace ralriTor.Controllers
         //action for login check
         public ActionResult logincheck(User u)
         {
-            bool ch=obj.login(u.Usedname,u.pwd);
-            if(ch==true)
+            if(obj.login(u.Usedname,u.pwd))
             {
                 Session["u"] = u.Usedname;
                 return RedirectToAction("bmw","Product");
@@ -88,8 +86,6 @@ namespace ralriTor.Controllers
        
         public ActionResult verifyuser()
         {
-            var na = Request["nam"];
-            var pw = Request["pwd"];
             return RedirectToAction("Index");
 
         } 
@@ -139,18 +135,18 @@ namespace ralriTor.Controllers
         {
             if (Session["u"] != null)
             {
-                List<Car> lstcard = new List<Car>();
+                List<Car> cars = new List<Car>();
                 string uid = Session["u"].ToString();
                 using (Database1Entities1 webDB = new Database1Entities1())
                 {
-                    IQueryable<wlist> obj = webDB.wlists.Where(x => x.Uid.Equals(uid));
-                    foreach (wlist item in obj)
+                    IQueryable<wlist> items = webDB.wlists.Where(x => x.Uid.Equals(uid));
+                    foreach (wlist item in items)
                     {
-                        Car crt = webDB.Cars.Find(item.Cid);
-                        lstcard.Add(crt);
+                        Car car = webDB.Cars.Find(item.Cid);
+                        cars.Add(car);
                     }
                 }
-                return View(lstcard);
+                return View(cars);
 
 
 

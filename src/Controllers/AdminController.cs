@@ -9,12 +9,11 @@ namespace ralriTor.Controllers
     [SessionState(System.Web.SessionState.SessionStateBehavior.Required)]
     public class AdminController : Controller
     {
-        Database1Entities1 cx = new Database1Entities1();
         Istoreforcarrelated obj;
 
-        public AdminController(Istoreforcarrelated obj2)
+        public AdminController(Istoreforcarrelated store)
         {
-            obj = obj2;
+            obj = store;
         }
 
         // GET: Admin

@@ -22,12 +22,10 @@ namespace ralriTor.Controllers
         public JsonResult searchpro()
         {
             string proname = Request["model"];
-            Car user = new Car();
-            user = cx.Cars.Where(x => x.model.Equals(proname)).FirstOrDefault();
-            if (user != null)
+            Car car = cx.Cars.Where(x => x.model.Equals(proname)).FirstOrDefault();
+            if (car != null)
             {
-                string cid = user.model;
-                return Json(cid, JsonRequestBehavior.AllowGet);
+                return Json(car.model, JsonRequestBehavior.AllowGet);
             }
             else
             {
@@ -42,15 +40,14 @@ namespace ralriTor.Controllers
         public ViewResult detail()
         {
             string model = Request["data"];
-             Car user = new Car();
-              user = cx.Cars.Where(x => x.model.Equals(model)).First();
+             Car car = cx.Cars.Where(x => x.model.Equals(model)).First();
            
            
-            ViewBag.model = user.model;
-            ViewBag.cid = user.cid;
-            ViewBag.company = user.company;
-            ViewBag.price = user.price;
-            ViewBag.image = user.image;
+            ViewBag.model = car.model;
+            ViewBag.cid = car.cid;
+            ViewBag.company = car.company;
+            ViewBag.price = car.price;
+            ViewBag.image = car.image;
             
              return View();
         }

@@ -74,9 +74,9 @@ namespace ralriTor.Controllers
 
         public ActionResult search2()
         {
-            var h = Request["value"];
+            var value = Request["value"];
             cx.Configuration.ProxyCreationEnabled = false;
-            var products = cx.Cars.Where(s => s.model.StartsWith(h));
+            var products = cx.Cars.Where(s => s.model.StartsWith(value));
             
             return Json(products,JsonRequestBehavior.AllowGet);
         }
