@@ -20,7 +20,7 @@ namespace ralriTor.Controllers
 
          public ActionResult logincheck1(Admin u)
          {
-             if (obj.login1(u.AId, u.Apwd))
+             if (obj.adminlogin(u.AId, u.Apwd))
              {
                  Session["n"] = u.AId;
                  return RedirectToAction("Adminside", "Admin");
@@ -171,7 +171,7 @@ namespace ralriTor.Controllers
             if (Session["u"] != null)
             {
                 string user = Session["u"].ToString();
-                obj.addtowisllist(id, user);
+                obj.addtowishlist(id, user);
 
                 return RedirectToAction("successfullmessage", "Account");
             }

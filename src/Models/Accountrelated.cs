@@ -24,7 +24,7 @@ namespace ralriTor.Models
 
         }
 
-        public bool login1(string n, string p)
+        public bool adminlogin(string n, string p)
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
@@ -61,7 +61,7 @@ namespace ralriTor.Models
 
         }
 
-        public void addtowisllist(string carid, String id)
+        public void addtowishlist(string carid, String id)
         {
             using (Database1Entities1 c = new Database1Entities1())
             {

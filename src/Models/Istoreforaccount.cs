@@ -6,10 +6,10 @@ namespace ralriTor.Models
     public interface Istoreforaccount
     {
       bool login(string n, string p);
-      bool login1(string n1, string p1);
+      bool adminlogin(string n, string p);
       void signup(User obj);
       bool availabilitycheck(string n);
-      void addtowisllist(string idy, string caridy);
+      void addtowishlist(string carid, string id);
       List<wlist> showlist(string id);
       Car buynow(string id);
 

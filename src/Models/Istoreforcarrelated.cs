@@ -17,12 +17,12 @@ namespace ralriTor.Models
         List<Car> showsuzuki();
         List<Car> showtoyota();
          List<Car> showmercedes();
-         List<Car> showLates();
+         List<Car> showLatest();
        
 
         List<Car> Showcars();
 
-        void addtowisllist(string idy, string caridy);
+        void addtowishlist(string carid, string id);
 
         List<wlist> showlist(string id);
     }

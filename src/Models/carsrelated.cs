@@ -131,7 +131,7 @@ namespace ralriTor.Models
                 }
             }
 
-            public List<Car> showLates()
+            public List<Car> showLatest()
             {
                 using (Database1Entities1 c = new Database1Entities1())
                 {
@@ -154,7 +154,7 @@ namespace ralriTor.Models
         }
 
 
-        public void addtowisllist(string carid, String id)
+        public void addtowishlist(string carid, String id)
         {
             using (Database1Entities1 c = new Database1Entities1())
             {
